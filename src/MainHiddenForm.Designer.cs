@@ -23,6 +23,7 @@ namespace LicenseUiExternal
             this.ClientSize = new System.Drawing.Size(250, 126);
             this.Name = "MainHiddenForm";
             this.ShowIcon = false;
+            this.ShowInTaskbar = false;
             this.Load += new System.EventHandler(this.OnFormLoad);
             this.ResumeLayout(false);
         }
