@@ -28,7 +28,7 @@ namespace LicenseUiExternal
             string appLanguageSuffix = "";
             string clientName = "";
             bool needsToShow = false;
-            bool startsAfterInit = true;
+            bool initQt = true;
             bool disableParent = false;
             bool setTopmost = false;
             bool useInternal = true;
@@ -53,7 +53,7 @@ namespace LicenseUiExternal
 
             try
             {
-                if (!LicenseUiDllImports.ShowLicenseUi(System.IntPtr.Zero, appLanguageSuffix, startsAfterInit, disableParent, needsToShow, setTopmost, useInternal, clientName, isDebug))
+                if (!LicenseUiDllImports.ShowLicenseUi(System.IntPtr.Zero, appLanguageSuffix, initQt, disableParent, needsToShow, setTopmost, useInternal, clientName, isDebug))
                 {
                     MessageBox.Show("Unable to launch the License UI: call failed");
                 }
