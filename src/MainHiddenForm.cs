@@ -37,8 +37,7 @@ namespace LicenseUiExternal
             // The first element is the executable path; Parse ignores it unless it holds exactly
             // one '='.
             var args = System.Environment.GetCommandLineArgs();
-            var hasArgs = args.Length != 0;
-            if (hasArgs)
+            if (args.Length != 0)
             {
                 CommandLineArgs.Instance.Parse(args);
                 appLanguageSuffix = CommandLineArgs.Instance.GetStringValue("lang");
